@@ -676,7 +676,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 		return Array.IndexOf<Type>(TanksProtobufSerializer.knownTypes, type);
 	}
 
-	protected internal override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+	protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
 	{
 		switch (key)
 		{
@@ -698,7 +698,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 		}
 	}
 
-	protected internal override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+	protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
 	{
 		switch (key)
 		{
