@@ -5,8 +5,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 {
 	private static void Write(global::vector_data.Header obj, global::ProtoBuf.ProtoWriter dest)
 	{
-		bool flag = obj.GetType() != typeof(global::vector_data.Header);
-		if (flag)
+		if (obj.GetType() != typeof(global::vector_data.Header))
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::vector_data.Header), obj.GetType());
 		}
@@ -140,8 +139,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 				obj.CLEANED_DATA_SAVE_BINARY_MAGIC = source.ReadInt32();
 			}
 		}
-		bool flag = obj == null;
-		if (flag)
+		if (obj == null)
 		{
 			global::vector_data.Header header9 = new global::vector_data.Header();
 			global::ProtoBuf.ProtoReader.NoteObject(header9, source);
@@ -152,8 +150,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 
 	private static void Write(global::vector_data.NodeData obj, global::ProtoBuf.ProtoWriter dest)
 	{
-		bool flag = obj.GetType() != typeof(global::vector_data.NodeData);
-		if (flag)
+		if (obj.GetType() != typeof(global::vector_data.NodeData))
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::vector_data.NodeData), obj.GetType());
 		}
@@ -239,8 +236,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 				obj.m_NetworkID = source.ReadInt32();
 			}
 		}
-		bool flag = obj == null;
-		if (flag)
+		if (obj == null)
 		{
 			global::vector_data.NodeData nodeData6 = new global::vector_data.NodeData();
 			global::ProtoBuf.ProtoReader.NoteObject(nodeData6, source);
@@ -251,8 +247,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 
 	private static void Write(global::vector_data.TagData obj, global::ProtoBuf.ProtoWriter dest)
 	{
-		bool flag = obj.GetType() != typeof(global::vector_data.TagData);
-		if (flag)
+		if (obj.GetType() != typeof(global::vector_data.TagData))
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::vector_data.TagData), obj.GetType());
 		}
@@ -260,26 +255,22 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
 		string name = obj.name;
-		bool flag2 = name != null;
-		if (flag2)
+		if (name != null)
 		{
-			bool flag3 = name != "";
-			if (flag3)
+			if (name != "")
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 			}
 		}
 		uint num2 = obj.layer;
-		bool flag4 = num2 > 0u;
-		if (flag4)
+		if (num2 > 0u)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
 		}
 		uint num3 = obj.thing;
-		bool flag5 = num3 > 0u;
-		if (flag5)
+		if (num3 > 0u)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(num3, dest);
@@ -339,8 +330,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 						obj = tagData4;
 					}
 					string text = source.ReadString();
-					bool flag = text != null;
-					if (flag)
+					if (text != null)
 					{
 						obj.name = text;
 					}
@@ -357,8 +347,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 				obj.fnv_k = source.ReadUInt32();
 			}
 		}
-		bool flag2 = obj == null;
-		if (flag2)
+		if (obj == null)
 		{
 			global::vector_data.TagData tagData6 = new global::vector_data.TagData();
 			global::ProtoBuf.ProtoReader.NoteObject(tagData6, source);
@@ -369,24 +358,20 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 
 	private static void Write(global::vector_data.WayData obj, global::ProtoBuf.ProtoWriter dest)
 	{
-		bool flag = obj.GetType() != typeof(global::vector_data.WayData);
-		if (flag)
+		if (obj.GetType() != typeof(global::vector_data.WayData))
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::vector_data.WayData), obj.GetType());
 		}
 		int num = obj.way_id;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.SignedVariant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
-		bool flag2 = obj.validity;
-		bool flag3 = !flag2;
-		if (flag3)
+		if (!obj.validity)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(flag2, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(obj.validity, dest);
 		}
 		List<int> interconnected_node_ids = obj.interconnected_node_ids;
-		bool flag4 = interconnected_node_ids != null;
-		if (flag4)
+		if (interconnected_node_ids != null)
 		{
 			List<int> list = interconnected_node_ids;
 			foreach (int num2 in list)
@@ -396,8 +381,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		List<global::vector_data.TagData> tags = obj.tags;
-		bool flag5 = tags != null;
-		if (flag5)
+		if (tags != null)
 		{
 			List<global::vector_data.TagData> list2 = tags;
 			foreach (global::vector_data.TagData tagData in list2)
@@ -441,8 +425,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 								obj = wayData2;
 							}
 							List<global::vector_data.TagData> list = obj.tags;
-							bool flag = list == null;
-							if (flag)
+							if (list == null)
 							{
 								list = new List<global::vector_data.TagData>();
 							}
@@ -466,13 +449,11 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 							obj = wayData3;
 						}
 						List<int> list2 = obj.interconnected_node_ids;
-						bool flag2 = list2 == null;
-						if (flag2)
+						if (list2 == null)
 						{
 							list2 = new List<int>();
 						}
-						bool flag3 = source.WireType != global::ProtoBuf.WireType.String;
-						if (flag3)
+						if (source.WireType != global::ProtoBuf.WireType.String)
 						{
 							int num = source.FieldNumber;
 							do
@@ -517,8 +498,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 				obj.way_id = source.ReadInt32();
 			}
 		}
-		bool flag4 = obj == null;
-		if (flag4)
+		if (obj == null)
 		{
 			global::vector_data.WayData wayData6 = new global::vector_data.WayData();
 			global::ProtoBuf.ProtoReader.NoteObject(wayData6, source);
@@ -529,14 +509,12 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 
 	private static void Write(global::vector_data.Data obj, global::ProtoBuf.ProtoWriter dest)
 	{
-		bool flag = obj.GetType() != typeof(global::vector_data.Data);
-		if (flag)
+		if (obj.GetType() != typeof(global::vector_data.Data))
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::vector_data.Data), obj.GetType());
 		}
 		global::vector_data.Header header = obj.header;
-		bool flag2 = header != null;
-		if (flag2)
+		if (header != null)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 			global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(header, dest);
@@ -544,8 +522,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 		}
 		List<global::vector_data.NodeData> node_data = obj.node_data;
-		bool flag3 = node_data != null;
-		if (flag3)
+		if (node_data != null)
 		{
 			List<global::vector_data.NodeData> list = node_data;
 			foreach (global::vector_data.NodeData nodeData in list)
@@ -557,8 +534,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		List<global::vector_data.WayData> way_data = obj.way_data;
-		bool flag4 = way_data != null;
-		if (flag4)
+		if (way_data != null)
 		{
 			List<global::vector_data.WayData> list2 = way_data;
 			foreach (global::vector_data.WayData wayData in list2)
@@ -600,8 +576,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 							obj = data2;
 						}
 						List<global::vector_data.WayData> list = obj.way_data;
-						bool flag = list == null;
-						if (flag)
+						if (list == null)
 						{
 							list = new List<global::vector_data.WayData>();
 						}
@@ -625,8 +600,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 						obj = data3;
 					}
 					List<global::vector_data.NodeData> list2 = obj.node_data;
-					bool flag2 = list2 == null;
-					if (flag2)
+					if (list2 == null)
 					{
 						list2 = new List<global::vector_data.NodeData>();
 					}
@@ -654,15 +628,13 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 				global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 				global::vector_data.Header value = TanksProtobufSerializer.Read(header, source);
 				global::ProtoBuf.ProtoReader.EndSubItem(token3, source);
-				bool flag3 = value != null;
-				if (flag3)
+				if (value != null)
 				{
 					data5.header = value;
 				}
 			}
 		}
-		bool flag4 = obj == null;
-		if (flag4)
+		if (obj == null)
 		{
 			global::vector_data.Data data6 = new global::vector_data.Data();
 			global::ProtoBuf.ProtoReader.NoteObject(data6, source);
