@@ -373,8 +373,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 		List<int> interconnected_node_ids = obj.interconnected_node_ids;
 		if (interconnected_node_ids != null)
 		{
-			List<int> list = interconnected_node_ids;
-			foreach (int num2 in list)
+			foreach (int num2 in interconnected_node_ids)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.SignedVariant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
@@ -383,8 +382,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 		List<global::vector_data.TagData> tags = obj.tags;
 		if (tags != null)
 		{
-			List<global::vector_data.TagData> list2 = tags;
-			foreach (global::vector_data.TagData tagData in list2)
+			foreach (global::vector_data.TagData tagData in tags)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(tagData, dest);
@@ -524,8 +522,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 		List<global::vector_data.NodeData> node_data = obj.node_data;
 		if (node_data != null)
 		{
-			List<global::vector_data.NodeData> list = node_data;
-			foreach (global::vector_data.NodeData nodeData in list)
+			foreach (global::vector_data.NodeData nodeData in node_data)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoWriter.StartSubItem(nodeData, dest);
@@ -536,8 +533,7 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 		List<global::vector_data.WayData> way_data = obj.way_data;
 		if (way_data != null)
 		{
-			List<global::vector_data.WayData> list2 = way_data;
-			foreach (global::vector_data.WayData wayData in list2)
+			foreach (global::vector_data.WayData wayData in way_data)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoWriter.StartSubItem(wayData, dest);
@@ -623,14 +619,13 @@ public sealed class TanksProtobufSerializer : ProtoBuf.Meta.TypeModel
 					global::ProtoBuf.ProtoReader.NoteObject(data4, source);
 					obj = data4;
 				}
-				global::vector_data.Data data5 = obj;
 				global::vector_data.Header header = obj.header;
 				global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 				global::vector_data.Header value = TanksProtobufSerializer.Read(header, source);
 				global::ProtoBuf.ProtoReader.EndSubItem(token3, source);
 				if (value != null)
 				{
-					data5.header = value;
+					obj.header = value;
 				}
 			}
 		}
